@@ -1,0 +1,71 @@
+using System;
+
+using Android.App;
+using Android.Content.PM;
+using Android.Runtime;
+using Android.Support.V7.App;
+using Android.Text;
+using Android.Views;
+using Android.Widget;
+using Android.OS;
+using LiveHTS.Presentation.ViewModel;
+using LiveHTS.Presentation;
+using LiveHTS.Presentation.Events;
+using LiveHTS.Droid.Fragments;
+using LiveHTS.Droid.Views;
+using Acr.UserDialogs;
+using LiveHTS.Presentation.DTO;
+using LiveHTS.Droid.Custom;
+using LiveHTS.Presentation.Transformers;
+using MvvmCross.Platform;
+using MvvmCross.Core.Navigation;
+using MvvmCross.Core.ViewModels;
+
+namespace LiveHTS.Droid.Activities
+{
+	[Activity (
+		Label = "Partner Tracing",
+		LaunchMode=LaunchMode.SingleTop,
+		WindowSoftInputMode=SoftInput.AdjustPan,
+		 ConfigurationChanges=ConfigChanges.Orientation | ConfigChanges.ScreenSize | ConfigChanges.KeyboardHidden
+	 )]			
+	public class PartnerTracingActivity : MvvmCross.Droid.Support.V7.AppCompat.MvxCachingFragmentCompatActivity<PartnerTracingViewModel>
+	{
+
+		protected override void OnCreate(Bundle bundle)
+		{
+			base.OnCreate(bundle);
+			SetContentView(Resource.Layout.PartnerTracingActivity);
+
+			var fragment = new PartnerTraceViewModel();
+			fragment.Parent = ViewModel;
+
+			ViewModel.AddTraceCommandAction = new Action(() =>
+				{
+					fragment.EditMode = false;
+					Android.Support.V4.App.DialogFragment dialog =  new PartnerTraceFragment()
+					{
+						DataContext= fragment
+					};
+					dialog.Show(SupportFragmentManager,"Trace01");
+				});
+
+			ViewModel.CloseTestCommandAction = new Action(() =>
+				{
+					var frag = SupportFragmentManager.FindFragmentByTag("Trace01");
+					((PartnerTraceFragment)frag)?.Dismiss();
+				});
+
+			ViewModel.EditTestCommandAction = new Action(() =>
+				{
+					fragment.EditMode = true;
+					Android.Support.V4.App.DialogFragment dialog = new PartnerTraceFragment()
+					{
+						DataContext = fragment
+					};
+					dialog.Show(SupportFragmentManager,"Trace01");
+				});
+
+		}
+	}
+}
