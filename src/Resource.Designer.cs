@@ -70,7 +70,7 @@ namespace LiveHTS.Droid {
 			
 			public const int add = 2131492920;
 			
-			public const int addtest1 = 2131493139;
+			public const int btnFTestAdd = 2131493139;
 			
 			public const int adjust_height = 2131492899;
 			
@@ -172,7 +172,7 @@ namespace LiveHTS.Droid {
 			
 			public const int contentPanel = 2131492978;
 			
-			public const int content_frame = 2131493111;
+			public const int content_fragment = 2131493111;
 			
 			public const int content_frame_link = 2131493151;
 			
@@ -308,13 +308,13 @@ namespace LiveHTS.Droid {
 			
 			public const int linearLayoutVisitType = 2131493071;
 			
-			public const int list = 2131493116;
+			public const int listView = 2131493116;
 			
 			public const int listMode = 2131492907;
 			
 			public const int list_item = 2131492973;
 			
-			public const int listfamilymembers = 2131493137;
+			public const int FamilyMembersListView = 2131493137;
 			
 			public const int listpartners = 2131493210;
 			
@@ -524,6 +524,8 @@ namespace LiveHTS.Droid {
 			
 			public const int spinnerThreatened = 2131493192;
 			
+			public const int spTestResult = 2131493236;
+			
 			public const int spinnerWards = 2131493036;
 			
 			public const int split_action_bar = 2131492872;
@@ -545,6 +547,8 @@ namespace LiveHTS.Droid {
 			public const int submit_area = 2131493011;
 			
 			public const int tabMode = 2131492908;
+			
+			public const int tabs = 2131493235;
 			
 			public const int terrain = 2131492898;
 			
@@ -740,7 +744,7 @@ namespace LiveHTS.Droid {
 			
 			public const int view_offset_helper = 2131492886;
 			
-			public const int viewpager = 2131493119;
+			public const int viewPager = 2131493119;
 			
 			public const int viewpagerlink = 2131493152;
 			
@@ -850,15 +854,15 @@ namespace LiveHTS.Droid {
 			
 			public const int abc_select_dialog_material = 2130968602;
 			
-			public const int AppDashboardView = 2130968603;
+			public const int AppDashboardActivity = 2130968603;
 			
-			public const int ClientContactView = 2130968604;
+			public const int ClientContactFragment = 2130968604;
 			
-			public const int ClientDashboardView = 2130968605;
+			public const int ClientDashboard = 2130968605;
 			
 			public const int ClientDemographicView = 2130968606;
 			
-			public const int ClientEncounterView = 2130968607;
+			public const int ClientEncounterActivity = 2130968607;
 			
 			public const int ClientEnrollmentView = 2130968608;
 			
@@ -866,17 +870,17 @@ namespace LiveHTS.Droid {
 			
 			public const int ClientProfileView = 2130968610;
 			
-			public const int ClientRegistrationView = 2130968611;
+			public const int ClientRegistrationActivity = 2130968611;
 			
-			public const int ClientRelationshipsView = 2130968612;
+			public const int ClientRelationshipsActivity = 2130968612;
 			
-			public const int CohortClientsView = 2130968613;
+			public const int CohortClientsActivity = 2130968613;
 			
-			public const int CohortView = 2130968614;
+			public const int CohortFragment = 2130968614;
 			
 			public const int CounsellingView = 2130968615;
 			
-			public const int DashboardView = 2130968616;
+			public const int DashboardActivity = 2130968616;
 			
 			public const int design_bottom_navigation_item = 2130968617;
 			
@@ -906,17 +910,17 @@ namespace LiveHTS.Droid {
 			
 			public const int design_text_input_password_icon = 2130968630;
 			
-			public const int DeviceSetupView = 2130968631;
+			public const int DeviceSetupActivity = 2130968631;
 			
-			public const int EncounterView = 2130968632;
+			public const int EncounterFragment = 2130968632;
 			
-			public const int FacilitySetupView = 2130968633;
+			public const int FacilitySetupActivity = 2130968633;
 			
-			public const int FamilyMemberView = 2130968634;
+			public const int FamilyMemberFragment = 2130968634;
 			
 			public const int FirstHIVTestView = 2130968635;
 			
-			public const int FirstTestEpisodeView = 2130968636;
+			public const int FirstTestEpisodeFragment = 2130968636;
 			
 			public const int HIVTestView = 2130968637;
 			
@@ -958,7 +962,7 @@ namespace LiveHTS.Droid {
 			
 			public const int Item_VisitType = 2130968656;
 			
-			public const int LinkageView = 2130968657;
+			public const int LinkageActivity = 2130968657;
 			
 			public const int LinkedToCareView = 2130968658;
 			
@@ -968,11 +972,11 @@ namespace LiveHTS.Droid {
 			
 			public const int loadingprogress = 2130968661;
 			
-			public const int MainView = 2130968662;
+			public const int MainActivity = 2130968662;
 			
-			public const int MemberScreeningView = 2130968663;
+			public const int MemberScreeningActivity = 2130968663;
 			
-			public const int MemberTracingView = 2130968664;
+			public const int MemberTracingActivity = 2130968664;
 			
 			public const int notification_action = 2130968665;
 			
@@ -1016,33 +1020,33 @@ namespace LiveHTS.Droid {
 			
 			public const int ObsActivity = 2130968685;
 			
-			public const int PartnerScreeningView = 2130968686;
+			public const int PartnerScreeningActivity = 2130968686;
 			
-			public const int PartnerTraceView = 2130968687;
+			public const int dftrace = 2130968687;
 			
-			public const int PartnerTracingView = 2130968688;
+			public const int PartnerTracingActivity = 2130968688;
 			
 			public const int PartnerView = 2130968689;
 			
-			public const int PersonTraceView = 2130968690;
+			public const int pftrace = 2130968690;
 			
 			public const int psts_tab = 2130968691;
 			
-			public const int PullDataView = 2130968692;
+			public const int PullDataActivity = 2130968692;
 			
-			public const int PushDataView = 2130968693;
+			public const int PushDataActivity = 2130968693;
 			
 			public const int ReferralView = 2130968694;
 			
-			public const int RegistryView = 2130968695;
+			public const int RegistryActivity = 2130968695;
 			
-			public const int RemoteRegistryView = 2130968696;
+			public const int RemoteRegistryActivity = 2130968696;
 			
-			public const int RemoteSearchView = 2130968697;
+			public const int RemoteClientSearch = 2130968697;
 			
 			public const int SecondHIVTestView = 2130968698;
 			
-			public const int SecondTestEpisodeView = 2130968699;
+			public const int SecondTestEpisodeFragment = 2130968699;
 			
 			public const int select_dialog_item_material = 2130968700;
 			
@@ -1050,15 +1054,15 @@ namespace LiveHTS.Droid {
 			
 			public const int select_dialog_singlechoice_material = 2130968702;
 			
-			public const int SetupWizardView = 2130968703;
+			public const int SetupWizardActivity = 2130968703;
 			
-			public const int SignInView = 2130968704;
+			public const int SignInActivity = 2130968704;
 			
 			public const int SmartCardView = 2130968705;
 			
 			public const int SplashScreen = 2130968706;
 			
-			public const int StandByView = 2130968707;
+			public const int StandByActivity = 2130968707;
 			
 			public const int SummaryView = 2130968708;
 			
@@ -1066,15 +1070,15 @@ namespace LiveHTS.Droid {
 			
 			public const int Test_History = 2130968710;
 			
-			public const int TestingView = 2130968711;
+			public const int TestingActivity = 2130968711;
 			
-			public const int TestView = 2130968712;
+			public const int TestScreen = 2130968712;
 			
 			public const int tooltip = 2130968713;
 			
 			public const int TraceView = 2130968714;
 			
-			public const int UserSummaryView = 2130968715;
+			public const int UserSummaryActivity = 2130968715;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1233,6 +1237,86 @@ namespace LiveHTS.Droid {
 			}
 			
 			private String() {
+			}
+		}
+		
+		public partial class Styleable {
+			
+			public static int[] ActionBar, ActionBarLayout, ActionMenuItemView, ActionMode, ActivityChooserView, AlertDialog, AppBarLayout, AppBarLayoutStates, AppBarLayout_Layout, AppCompatImageView, AppCompatSeekBar, AppCompatTextHelper, AppCompatTextView, AppCompatTheme, BottomNavigationView, BottomSheetBehavior_Layout, ButtonBarLayout, CardView, CollapsingToolbarLayout, CollapsingToolbarLayout_Layout, ColorStateListItem, CompoundButton, CoordinatorLayout, CoordinatorLayout_Layout, DesignTheme, DrawerArrowToggle, FloatingActionButton, FloatingActionButton_Behavior_Layout, FontFamily, FontFamilyFont, ForegroundLinearLayout, LinearLayoutCompat, LinearLayoutCompat_Layout, ListPopupWindow, LoadingImageView, MapAttrs, MenuGroup, MenuItem, MenuView, MvxBinding, MvxControl, MvxExpandableListView, MvxImageView, MvxListView, MvxRecyclerView, NavigationView, PagerSlidingTabStrip, PopupWindow, PopupWindowBackgroundState, ProgressWheel, RecycleListView, RecyclerView, ScrimInsetsFrameLayout, ScrollingViewBehavior_Layout, SearchView, SignInButton, SnackbarLayout, Spinner, SwitchCompat, TabItem, TabLayout, TextAppearance, TextInputLayout, Toolbar, View, ViewBackgroundHelper, ViewStubCompat;
+			
+			static Styleable()
+			{
+				ActionBar = new int[] { 2130772018, 2130772020, 2130772021, 2130772022, 2130772023, 2130772024, 2130772025, 2130772026, 2130772027, 2130772028, 2130772029, 2130772030, 2130772031, 2130772032, 2130772033, 2130772034, 2130772035, 2130772036, 2130772037, 2130772038, 2130772039, 2130772040, 2130772041, 2130772042, 2130772043, 2130772044, 2130772045, 2130772046, 2130772116 };
+				ActionBarLayout = new int[] { 16842931 };
+				ActionMenuItemView = new int[] { 16843071 };
+				ActionMode = new int[] { 2130772018, 2130772024, 2130772025, 2130772029, 2130772031, 2130772047 };
+				ActivityChooserView = new int[] { 2130772048, 2130772049 };
+				AlertDialog = new int[] { 16842994, 2130772050, 2130772051, 2130772052, 2130772053, 2130772054, 2130772055 };
+				AppBarLayout = new int[] { 16842964, 16843919, 16844096, 2130772045, 2130772263 };
+				AppBarLayoutStates = new int[] { 2130772264, 2130772265 };
+				AppBarLayout_Layout = new int[] { 2130772266, 2130772267 };
+				AppCompatImageView = new int[] { 16843033, 2130772056, 2130772057, 2130772058 };
+				AppCompatSeekBar = new int[] { 16843074, 2130772059, 2130772060, 2130772061 };
+				AppCompatTextHelper = new int[] { 16842804, 16843117, 16843118, 16843119, 16843120, 16843666, 16843667 };
+				AppCompatTextView = new int[] { 16842804, 2130772062, 2130772063, 2130772064, 2130772065, 2130772066, 2130772067, 2130772068 };
+				AppCompatTheme = new int[] { 16842839, 16842926, 2130772069, 2130772070, 2130772071, 2130772072, 2130772073, 2130772074, 2130772075, 2130772076, 2130772077, 2130772078, 2130772079, 2130772080, 2130772081, 2130772082, 2130772083, 2130772084, 2130772085, 2130772086, 2130772087, 2130772088, 2130772089, 2130772090, 2130772091, 2130772092, 2130772093, 2130772094, 2130772095, 2130772096, 2130772097, 2130772098, 2130772099, 2130772100, 2130772101, 2130772102, 2130772103, 2130772104, 2130772105, 2130772106, 2130772107, 2130772108, 2130772109, 2130772110, 2130772111, 2130772112, 2130772113, 2130772114, 2130772115, 2130772116, 2130772117, 2130772118, 2130772119, 2130772120, 2130772121, 2130772122, 2130772123, 2130772124, 2130772125, 2130772126, 2130772127, 2130772128, 2130772129, 2130772130, 2130772131, 2130772132, 2130772133, 2130772134, 2130772135, 2130772136, 2130772137, 2130772138, 2130772139, 2130772140, 2130772141, 2130772142, 2130772143, 2130772144, 2130772145, 2130772146, 2130772147, 2130772148, 2130772149, 2130772150, 2130772151, 2130772152, 2130772153, 2130772154, 2130772155, 2130772156, 2130772157, 2130772158, 2130772159, 2130772160, 2130772161, 2130772162, 2130772163, 2130772164, 2130772165, 2130772166, 2130772167, 2130772168, 2130772169, 2130772170, 2130772171, 2130772172, 2130772173, 2130772174, 2130772175, 2130772176, 2130772177, 2130772178, 2130772179, 2130772180, 2130772181, 2130772182, 2130772183, 2130772184, 2130772185 };
+				BottomNavigationView = new int[] { 2130772045, 2130772306, 2130772307, 2130772308, 2130772309 };
+				BottomSheetBehavior_Layout = new int[] { 2130772268, 2130772269, 2130772270 };
+				ButtonBarLayout = new int[] { 2130772186 };
+				CardView = new int[] { 16843071, 16843072, 2130772006, 2130772007, 2130772008, 2130772009, 2130772010, 2130772011, 2130772012, 2130772013, 2130772014, 2130772015, 2130772016 };
+				CollapsingToolbarLayout = new int[] { 2130772020, 2130772271, 2130772272, 2130772273, 2130772274, 2130772275, 2130772276, 2130772277, 2130772278, 2130772279, 2130772280, 2130772281, 2130772282, 2130772283, 2130772284, 2130772285 };
+				CollapsingToolbarLayout_Layout = new int[] { 2130772286, 2130772287 };
+				ColorStateListItem = new int[] { 16843173, 16843551, 2130772187 };
+				CompoundButton = new int[] { 16843015, 2130772188, 2130772189 };
+				CoordinatorLayout = new int[] { 2130772288, 2130772289 };
+				CoordinatorLayout_Layout = new int[] { 16842931, 2130772290, 2130772291, 2130772292, 2130772293, 2130772294, 2130772295 };
+				DesignTheme = new int[] { 2130772296, 2130772297, 2130772298 };
+				DrawerArrowToggle = new int[] { 2130772190, 2130772191, 2130772192, 2130772193, 2130772194, 2130772195, 2130772196, 2130772197 };
+				FloatingActionButton = new int[] { 2130772045, 2130772261, 2130772262, 2130772299, 2130772300, 2130772301, 2130772302, 2130772303, 2130772371, 2130772372, 2130772373, 2130772374, 2130772375, 2130772376 };
+				FloatingActionButton_Behavior_Layout = new int[] { 2130772304 };
+				FontFamily = new int[] { 2130772345, 2130772346, 2130772347, 2130772348, 2130772349, 2130772350 };
+				FontFamilyFont = new int[] { 2130772351, 2130772352, 2130772353 };
+				ForegroundLinearLayout = new int[] { 16843017, 16843264, 2130772305 };
+				LinearLayoutCompat = new int[] { 16842927, 16842948, 16843046, 16843047, 16843048, 2130772028, 2130772198, 2130772199, 2130772200 };
+				LinearLayoutCompat_Layout = new int[] { 16842931, 16842996, 16842997, 16843137 };
+				ListPopupWindow = new int[] { 16843436, 16843437 };
+				LoadingImageView = new int[] { 2130771991, 2130771992, 2130771993 };
+				MapAttrs = new int[] { 2130771968, 2130771969, 2130771970, 2130771971, 2130771972, 2130771973, 2130771974, 2130771975, 2130771976, 2130771977, 2130771978, 2130771979, 2130771980, 2130771981, 2130771982, 2130771983, 2130771984, 2130771985, 2130771986, 2130771987, 2130771988, 2130771989, 2130771990 };
+				MenuGroup = new int[] { 16842766, 16842960, 16843156, 16843230, 16843231, 16843232 };
+				MenuItem = new int[] { 16842754, 16842766, 16842960, 16843014, 16843156, 16843230, 16843231, 16843233, 16843234, 16843235, 16843236, 16843237, 16843375, 2130772201, 2130772202, 2130772203, 2130772204, 2130772205, 2130772206, 2130772207, 2130772208, 2130772209, 2130772210 };
+				MenuView = new int[] { 16842926, 16843052, 16843053, 16843054, 16843055, 16843056, 16843057, 2130772211, 2130772212 };
+				MvxBinding = new int[] { 2130772378, 2130772379 };
+				MvxControl = new int[] { 2130772380 };
+				MvxExpandableListView = new int[] { 2130772383 };
+				MvxImageView = new int[] { 2130772384 };
+				MvxListView = new int[] { 2130772381, 2130772382 };
+				MvxRecyclerView = new int[] { 2130772377 };
+				NavigationView = new int[] { 16842964, 16842973, 16843039, 2130772045, 2130772306, 2130772307, 2130772308, 2130772309, 2130772310, 2130772311 };
+				PagerSlidingTabStrip = new int[] { 2130772354, 2130772355, 2130772356, 2130772357, 2130772358, 2130772359, 2130772360, 2130772361, 2130772362, 2130772363, 2130772364, 2130772365, 2130772366, 2130772367, 2130772368, 2130772369, 2130772370 };
+				PopupWindow = new int[] { 16843126, 16843465, 2130772213 };
+				PopupWindowBackgroundState = new int[] { 2130772214 };
+				ProgressWheel = new int[] { 2130772385, 2130772386, 2130772387, 2130772388, 2130772389, 2130772390, 2130772391, 2130772392, 2130772393, 2130772394, 2130772395, 2130772396 };
+				RecycleListView = new int[] { 2130772215, 2130772216 };
+				RecyclerView = new int[] { 16842948, 16842993, 2130771997, 2130771998, 2130771999, 2130772000, 2130772001, 2130772002, 2130772003, 2130772004, 2130772005 };
+				ScrimInsetsFrameLayout = new int[] { 2130772312 };
+				ScrollingViewBehavior_Layout = new int[] { 2130772313 };
+				SearchView = new int[] { 16842970, 16843039, 16843296, 16843364, 2130772217, 2130772218, 2130772219, 2130772220, 2130772221, 2130772222, 2130772223, 2130772224, 2130772225, 2130772226, 2130772227, 2130772228, 2130772229 };
+				SignInButton = new int[] { 2130771994, 2130771995, 2130771996 };
+				SnackbarLayout = new int[] { 16843039, 2130772045, 2130772314 };
+				Spinner = new int[] { 16842930, 16843126, 16843131, 16843362, 2130772046 };
+				SwitchCompat = new int[] { 16843044, 16843045, 16843074, 2130772230, 2130772231, 2130772232, 2130772233, 2130772234, 2130772235, 2130772236, 2130772237, 2130772238, 2130772239, 2130772240 };
+				TabItem = new int[] { 16842754, 16842994, 16843087 };
+				TabLayout = new int[] { 2130772315, 2130772316, 2130772317, 2130772318, 2130772319, 2130772320, 2130772321, 2130772322, 2130772323, 2130772324, 2130772325, 2130772326, 2130772327, 2130772328, 2130772329, 2130772330 };
+				TextAppearance = new int[] { 16842901, 16842902, 16842903, 16842904, 16842906, 16842907, 16843105, 16843106, 16843107, 16843108, 16843692, 2130772062, 2130772068 };
+				TextInputLayout = new int[] { 16842906, 16843088, 2130772331, 2130772332, 2130772333, 2130772334, 2130772335, 2130772336, 2130772337, 2130772338, 2130772339, 2130772340, 2130772341, 2130772342, 2130772343, 2130772344 };
+				Toolbar = new int[] { 16842927, 16843072, 2130772020, 2130772023, 2130772027, 2130772039, 2130772040, 2130772041, 2130772042, 2130772043, 2130772044, 2130772046, 2130772241, 2130772242, 2130772243, 2130772244, 2130772245, 2130772246, 2130772247, 2130772248, 2130772249, 2130772250, 2130772251, 2130772252, 2130772253, 2130772254, 2130772255, 2130772256, 2130772257 };
+				View = new int[] { 16842752, 16842970, 2130772258, 2130772259, 2130772260 };
+				ViewBackgroundHelper = new int[] { 16842964, 2130772261, 2130772262 };
+				ViewStubCompat = new int[] { 16842960, 16842994, 16842995 };
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Styleable() {
 			}
 		}
 	}

@@ -8,7 +8,6 @@ using Android.Widget;
 using Android.OS;
 
 using LiveHTS.Presentation.Events;
-using LiveHTS.Presentation.Handlers;
 using LiveHTS.Presentation.ViewModel;
 using LiveHTS.Droid.Fragments;
 using LiveHTS.Droid.Custom;

@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using System.Linq;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.Hosting;
+using SQLite;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+	/// <summary>
+	/// The device on a fresh data folder, and the server stand-in on a free loopback port.
+	/// </summary>
+	public sealed class Phone : IDisposable
+	{
+		public readonly Android.Device Device = new Android.Device(TextWriter.Null);
+		public readonly string Folder = Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid());
+		readonly WebApplication _server = StandIn.Server.Build(new[] { "--urls", "http://127.0.0.1:0", "--Logging:LogLevel:Default=Warning" });
+		public readonly string Url;
+
+		public Phone()
+		{
+			_server.Start();
+			Url = _server.Urls.First();
+		}
+
+		public string Screen => Device.Screen;
+		public string Title => Device.Title;
+
+		public void Launch() => Device.Launch(Folder);
+
+		public void Do(string input)
+		{
+			Device.Input(input);
+			Assert.Empty(Device.Errors);
+		}
+
+		public int Find(string id)
+		{
+			var number = Device.Find(id);
+			Assert.True(number > 0, $"{id} is not on the screen:\n{Screen}");
+			return number;
+		}
+
+		public void Tap(string id) => Do($"tap {Find(id)}");
+		public void Type(string id, string text) => Do($"type {Find(id)} {text}");
+		public void Pick(string id, int item) => Do($"pick {Find(id)} {item}");
+
+		/// <summary>
+		/// The first run: setup wizard, stand by, facility setup, then sign-in as the seeded admin.
+		/// </summary>
+		public void SignIn()
+		{
+			Launch();
+			Type("ServerUrl", Url);
+			Tap("Save");
+			Pick("Practice", 0);
+			Tap("Save");
+			Type("UserName", "admin");
+			Type("Password", "secret1");
+			Tap("SignIn");
+			Assert.Equal("Dashboard", Title);
+		}
+
+		public void Open(string module) => Pick("Modules", new[] { "Registry", "Remote Registry", "Pull Data", "Push Data", "Stats", "Device Setup", "Facility Setup" }.ToList().IndexOf(module));
+
+		public SQLiteConnection Db() => new SQLiteConnection(Path.Combine(Folder, "livehtsmeta.db"));
+
+		public void Dispose()
+		{
+			_server.DisposeAsync().AsTask().Wait();
+			Directory.Delete(Folder, true);
+		}
+	}
+}
