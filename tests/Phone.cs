@@ -64,6 +64,20 @@ namespace Tests
 			Assert.Equal("Dashboard", Title);
 		}
 
+		/// <summary>
+		/// Registers a client from the registry and leaves its client dashboard open.
+		/// </summary>
+		public void Register(string first, string last, int sex = 1, string identifier = null)
+		{
+			Tap("fab");
+			Type("FirstName", first);
+			Type("LastName", last);
+			Pick("Sex", sex);
+			if (identifier != null) Type("Identifier", identifier);
+			Tap("Save");
+			Assert.Equal("Client Dashboard", Title);
+		}
+
 		public void Open(string module) => Pick("Modules", new[] { "Registry", "Remote Registry", "Pull Data", "Push Data", "Stats", "Device Setup", "Facility Setup" }.ToList().IndexOf(module));
 
 		public SQLiteConnection Db() => new SQLiteConnection(Path.Combine(Folder, "livehtsmeta.db"));

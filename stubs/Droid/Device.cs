@@ -68,7 +68,7 @@ namespace Android
 				switch (words.FirstOrDefault())
 				{
 					case "tap": At(1).Tap(); break;
-					case "type": ((TextView)At(1)).Text = words.Length > 2 ? words[2] : ""; break;
+					case "type": ((EditText)At(1)).Text = words.Length > 2 ? words[2] : ""; break;
 					case "pick":
 						var view = At(1);
 						var item = MvxBinder.Items(view)[int.Parse(words[2])];

@@ -73,7 +73,7 @@ namespace LiveHTS.Presentation.DTO
 		public Guid UserId { get; set; }
 		public DateTime RegisteredOn { get; set; }
 		public bool Pushed { get; set; }
-		public override string ToString() => $"{FirstName} {MiddleName} {LastName}".Replace("  ", " ") + $" ({Identifier})";
+		public override string ToString() => $"{FirstName} {MiddleName} {LastName}".Replace("  ", " ") + (Identifier == null ? "" : $" ({Identifier})");
 	}
 
 	public class Relationship

@@ -31,9 +31,8 @@ namespace LiveHTS.Presentation.ViewModel
 		/// <summary>
 		/// The local clients whose names or identifier contain the text; all of them for none.
 		/// </summary>
-		public static IEnumerable<Client> Matching(string text) => string.IsNullOrWhiteSpace(text)
-			? Db.Table<Client>()
-			: Db.Table<Client>().Where(c => c.FirstName.Contains(text) || c.MiddleName.Contains(text) || c.LastName.Contains(text) || c.Identifier.Contains(text));
+		public static IEnumerable<Client> Matching(string text) => Db.Table<Client>().ToList().Where(c => string.IsNullOrWhiteSpace(text)
+			|| new[] { c.FirstName, c.MiddleName, c.LastName, c.Identifier }.Any(v => v?.Contains(text.Trim(), StringComparison.OrdinalIgnoreCase) == true));
 	}
 
 	public class ClientRegistrationViewModel : MvxViewModel
