@@ -34,7 +34,7 @@ namespace Tests
 		public void Do(string input)
 		{
 			Device.Input(input);
-			Assert.Empty(Device.Errors);
+			Assert.True(Device.Errors.Count == 0, string.Join("\n", Device.Errors));
 		}
 
 		public int Find(string id)
@@ -76,6 +76,34 @@ namespace Tests
 			if (identifier != null) Type("Identifier", identifier);
 			Tap("Save");
 			Assert.Equal("Client Dashboard", Title);
+		}
+
+		/// <summary>
+		/// From a client dashboard: relates the client found by the search with the type picked.
+		/// </summary>
+		public void Relate(string search, int type)
+		{
+			Tap("Relationships");
+			Pick("Type", type);
+			Type("Search", search);
+			Pick("Matches", 0);
+		}
+
+		/// <summary>
+		/// Registers Ann (family, a child), Bob (a partner, spouse) and Jane, and opens Jane's HTS dashboard.
+		/// </summary>
+		public void IndexClient()
+		{
+			SignIn();
+			Open("Registry");
+			Register("Ann", "Kid");
+			Do("back");
+			Register("Bob", "Mate", 0);
+			Do("back");
+			Register("Jane", "Doe");
+			Relate("Ann", 0);
+			Relate("Bob", 3);
+			Tap("Hts");
 		}
 
 		public void Open(string module) => Pick("Modules", new[] { "Registry", "Remote Registry", "Pull Data", "Push Data", "Stats", "Device Setup", "Facility Setup" }.ToList().IndexOf(module));

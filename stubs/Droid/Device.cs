@@ -105,7 +105,8 @@ namespace Android
 					catch (Exception e) { Error(e); }
 					continue;
 				}
-				quiet = loop.Busy > 0 ? 0 : quiet + 1;
+				// Work on its way back to the loop, such as a file write, is still queued on the thread pool.
+				quiet = loop.Busy > 0 || ThreadPool.PendingWorkItemCount > 0 ? 0 : quiet + 1;
 			}
 			SynchronizationContext.SetSynchronizationContext(outer);
 			Print();
