@@ -212,7 +212,10 @@ namespace Android
 				for (var i = 0; i < items.Count; i++)
 				{
 					screen.WriteLine($"{pad}  [{i}] {(view.Template == null ? items[i] : "")}".TrimEnd());
-					if (view.Template != null) Print(screen, LayoutInflater.Inflate(view.Template, items[i]), depth + 1);
+					if (view.Template == null) continue;
+					var rows = ((ListView)view).Rows;
+					if (!rows.ContainsKey(items[i])) rows[items[i]] = LayoutInflater.Inflate(view.Template, items[i]);
+					Print(screen, rows[items[i]], depth + 1);
 				}
 			}
 			foreach (var child in view.Children) Print(screen, child, depth);

@@ -26,7 +26,11 @@ namespace LiveHTS.Presentation.ViewModel
 
 		public override void ViewAppearing()
 		{
-			foreach (var tab in Tabs) tab.Load();
+			foreach (var tab in Tabs)
+			{
+				tab.Load();
+				tab.RaiseAllPropertiesChanged();
+			}
 		}
 
 		public void GoBack() => Nav.Close(this);
@@ -72,7 +76,13 @@ namespace LiveHTS.Presentation.ViewModel
 	{
 		protected abstract string Kind { get; }
 		public List<Client> Members { get; private set; }
-		public Client SelectedMember { get; private set; }
+		Client _selectedMember;
+
+		public Client SelectedMember
+		{
+			get => _selectedMember;
+			private set => SetProperty(ref _selectedMember, value);
+		}
 
 		public override void Load()
 		{
@@ -138,9 +148,10 @@ namespace LiveHTS.Presentation.ViewModel
 	/// <summary>
 	/// One question of a form and its answer.
 	/// </summary>
-	public class QuestionItem
+	public class QuestionItem : MvxNotifyPropertyChanged
 	{
 		readonly ClientEncounterViewModel _owner;
+		string _value;
 
 		public QuestionItem(ClientEncounterViewModel owner, Question question)
 		{
@@ -154,7 +165,11 @@ namespace LiveHTS.Presentation.ViewModel
 		public bool IsTyped => Question.Type == "Text" || Question.Type == "Number";
 		public bool IsSingle => Question.Type == "Single";
 		public bool IsDate => Question.Type == "Date";
-		public string Value { get; set; }
+		public string Value
+		{
+			get => _value;
+			set => SetProperty(ref _value, value);
+		}
 		public List<Lookup> Options { get; }
 		public Lookup Selected { get; set; }
 		public string Answer => IsSingle ? Selected?.Display : Value;
@@ -242,6 +257,7 @@ namespace LiveHTS.Presentation.ViewModel
 			foreach (var l in Db.Table<Linkage>().Where(l => l.EncounterId == _encounterId).ToList())
 				lines.Add($"Referred to {l.ReferredTo}, promised {l.DatePromised:yyyy-MM-dd}; linked at {l.Facility}, enrolled {l.DateEnrolled:yyyy-MM-dd}, CCC {l.CCCNumber}");
 			Lines = lines;
+			RaisePropertyChanged(nameof(Lines));
 		}
 	}
 }

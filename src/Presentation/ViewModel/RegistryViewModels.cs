@@ -26,7 +26,11 @@ namespace LiveHTS.Presentation.ViewModel
 
 		public override void ViewAppearing() => Load();
 
-		void Load() => Clients = Matching(Search).ToList();
+		void Load()
+		{
+			Clients = Matching(Search).ToList();
+			RaisePropertyChanged(nameof(Clients));
+		}
 
 		/// <summary>
 		/// The local clients whose names or identifier contain the text; all of them for none.
@@ -109,7 +113,12 @@ namespace LiveHTS.Presentation.ViewModel
 		public string Search
 		{
 			get => _search;
-			set { _search = value; Matches = RegistryViewModel.Matching(value).Where(c => c.Id != _client.Id).ToList(); }
+			set
+			{
+				_search = value;
+				Matches = RegistryViewModel.Matching(value).Where(c => c.Id != _client.Id).ToList();
+				RaisePropertyChanged(nameof(Matches));
+			}
 		}
 
 		public override void Prepare(Guid parameter)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
 using MvvmCross.Core.ViewModels;
@@ -26,8 +27,24 @@ namespace LiveHTS.Presentation.ViewModel
 		public string Remarks { get; set; }
 		public string ScreeningDate => $"{Screening.ScreeningDate:yyyy-MM-dd}";
 		public string BookingDate => $"{Screening.BookingDate:yyyy-MM-dd}";
-		public TraceDateDTO SelectedScreeningDate { set => Screening.ScreeningDate = value.Date; }
-		public TraceDateDTO SelectedBookingDate { set => Screening.BookingDate = value.Date; }
+
+		public TraceDateDTO SelectedScreeningDate
+		{
+			set
+			{
+				Screening.ScreeningDate = value.Date;
+				RaisePropertyChanged(nameof(ScreeningDate));
+			}
+		}
+
+		public TraceDateDTO SelectedBookingDate
+		{
+			set
+			{
+				Screening.BookingDate = value.Date;
+				RaisePropertyChanged(nameof(BookingDate));
+			}
+		}
 
 		public override void Prepare((Guid ClientId, Guid MemberId) parameter)
 		{
@@ -78,14 +95,22 @@ namespace LiveHTS.Presentation.ViewModel
 		public Action EditTestCommandAction { get; set; }
 		public Action CloseTestCommandAction { get; set; }
 		public Client Member { get; private set; }
-		public List<Trace> Traces { get; private set; }
+		public ObservableCollection<Trace> Traces { get; private set; }
 		public Trace SelectedTrace { get; private set; }
 
 		public override void Prepare((Guid ClientId, Guid MemberId) parameter)
 		{
 			_pair = parameter;
 			Member = Db.Find<Client>(parameter.MemberId);
-			Traces = Db.Table<Trace>().Where(t => t.ClientId == parameter.ClientId && t.MemberId == parameter.MemberId).OrderBy(t => t.Date).ToList();
+			Traces = new ObservableCollection<Trace>(Db.Table<Trace>().Where(t => t.ClientId == parameter.ClientId && t.MemberId == parameter.MemberId).OrderBy(t => t.Date));
+		}
+
+		/// <summary>
+		/// Adds a new trace, or shows an edited one again.
+		/// </summary>
+		internal void Keep(Trace trace)
+		{
+			if (Traces.Contains(trace)) Traces[Traces.IndexOf(trace)] = trace; else Traces.Add(trace);
 		}
 
 		internal Trace NewTrace() => new Trace { Id = Guid.NewGuid(), ClientId = _pair.ClientId, MemberId = _pair.MemberId };
@@ -153,7 +178,7 @@ namespace LiveHTS.Presentation.ViewModel
 			trace.Date = date;
 			trace.Mode = Mode?.Display;
 			trace.Outcome = Outcome?.Display;
-			if (!EditMode) Parent.Traces.Add(trace);
+			Parent.Keep(trace);
 			Parent.CloseTestCommandAction();
 		});
 	}

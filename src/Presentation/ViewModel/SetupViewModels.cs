@@ -33,6 +33,7 @@ namespace LiveHTS.Presentation.ViewModel
 			Serial = serial;
 			Model = model;
 			Manufacturer = manufacturer;
+			RaiseAllPropertiesChanged();
 		}
 	}
 
@@ -69,7 +70,13 @@ namespace LiveHTS.Presentation.ViewModel
 
 	public class StandByViewModel : MvxViewModel
 	{
-		public string Message { get; set; } = "Getting practices and users from the server...";
+		string _message = "Getting practices and users from the server...";
+
+		public string Message
+		{
+			get => _message;
+			set => SetProperty(ref _message, value);
+		}
 
 		public override async void ViewAppearing()
 		{
@@ -112,7 +119,11 @@ namespace LiveHTS.Presentation.ViewModel
 		public string UserName { get; set; }
 		public string Password { get; set; }
 
-		public void LoadVersion(string version) => Version = version;
+		public void LoadVersion(string version)
+		{
+			Version = version;
+			RaisePropertyChanged(nameof(Version));
+		}
 
 		public ICommand SignInCommand => new MvxCommand(async () =>
 		{
@@ -154,7 +165,13 @@ namespace LiveHTS.Presentation.ViewModel
 
 	public class PullDataViewModel : MvxViewModel
 	{
-		public string Message { get; set; }
+		string _message;
+
+		public string Message
+		{
+			get => _message;
+			set => SetProperty(ref _message, value);
+		}
 
 		public ICommand PullCommand => new MvxAsyncCommand(async () =>
 		{

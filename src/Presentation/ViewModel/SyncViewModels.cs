@@ -12,7 +12,13 @@ namespace LiveHTS.Presentation.ViewModel
 {
 	public class PushDataViewModel : MvxViewModel
 	{
-		public string Message { get; set; }
+		string _message;
+
+		public string Message
+		{
+			get => _message;
+			set => SetProperty(ref _message, value);
+		}
 
 		public override void ViewAppearing() => Message = $"{Db.Table<Client>().Count(c => !c.Pushed)} clients have changes to push";
 
@@ -74,6 +80,7 @@ namespace LiveHTS.Presentation.ViewModel
 			try
 			{
 				Results = await Server.Search(Name);
+				RaisePropertyChanged(nameof(Results));
 			}
 			catch (Exception e) when (Unreachable(e))
 			{
@@ -91,8 +98,13 @@ namespace LiveHTS.Presentation.ViewModel
 	public class CohortClientsViewModel : MvxViewModel<Cohort>
 	{
 		Cohort _cohort;
+		string _message;
 
-		public string Message { get; set; }
+		public string Message
+		{
+			get => _message;
+			set => SetProperty(ref _message, value);
+		}
 		public List<ClientBundle> Clients { get; private set; }
 
 		public override void Prepare(Cohort parameter) => _cohort = parameter;
@@ -137,6 +149,7 @@ namespace LiveHTS.Presentation.ViewModel
 				$"Positive: {Clients(finals.Where(f => f.Result == "Positive").Select(f => f.EncounterId))}",
 				$"Linked: {Clients(linked.Select(l => l.EncounterId))}"
 			};
+			RaisePropertyChanged(nameof(Lines));
 		}
 	}
 }

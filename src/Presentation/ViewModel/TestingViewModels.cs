@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
 using MvvmCross.Core.ViewModels;
@@ -52,9 +53,18 @@ namespace LiveHTS.Presentation.ViewModel
 		public Action EditTestCommandAction { get; set; }
 		public Action CloseTestCommandAction { get; set; }
 		public abstract int Episode { get; }
-		public List<TestResult> Tests { get; } = new List<TestResult>();
+		public ObservableCollection<TestResult> Tests { get; } = new ObservableCollection<TestResult>();
 		public TestResult SelectedTest { get; private set; }
 		public string Result => Tests.LastOrDefault()?.Result;
+
+		/// <summary>
+		/// Adds a new test, or shows an edited one again.
+		/// </summary>
+		internal void Keep(TestResult test)
+		{
+			if (Tests.Contains(test)) Tests[Tests.IndexOf(test)] = test; else Tests.Add(test);
+			RaisePropertyChanged(nameof(Result));
+		}
 
 		public ICommand AddTestCommand => new MvxCommand(() => AddTestCommandAction?.Invoke());
 		public ICommand EditTestCommand => new MvxCommand<TestResult>(test =>
@@ -112,7 +122,7 @@ namespace LiveHTS.Presentation.ViewModel
 			test.Kit = Kit?.Display;
 			test.LotNumber = LotNumber;
 			test.Result = Result.Display;
-			if (!EditMode) Parent.Tests.Add(test);
+			Parent.Keep(test);
 			Parent.CloseTestCommandAction();
 		});
 	}

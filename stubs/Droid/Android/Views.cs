@@ -2,6 +2,7 @@
 // element name; ids map to Resource.Id constants, and MvvmCross binding attributes are kept.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -17,6 +18,7 @@ namespace Android.Views
 		public int Id { get; set; }
 		internal string IdName, Kind, Text0, Hint, Template;
 		internal Dictionary<string, string> Binds = new Dictionary<string, string>();
+		internal Dictionary<string, object> Values = new Dictionary<string, object>();
 		internal object DataContext;
 		internal List<View> Children = new List<View>();
 		public bool Focusable { get; set; }
@@ -27,8 +29,21 @@ namespace Android.Views
 		public void ClearFocus() { if (Focused == this) Focused = null; }
 		public T FindViewById<T>(int id) where T : View =>
 			Id == id && this is T me ? me : Children.Select(c => c.FindViewById<T>(id)).FirstOrDefault(v => v != null);
-		internal object Get(string target) => Binds.TryGetValue(target, out var path) ? MvxBinder.Get(DataContext, path) : null;
-		internal void Set(string target, object value) { if (Binds.TryGetValue(target, out var path)) MvxBinder.Set(DataContext, path, value); }
+		internal object Get(string target) => Values.GetValueOrDefault(target);
+		internal void Set(string target, object value) { if (Binds.TryGetValue(target, out var path)) MvxBinder.Set(DataContext, path, value); Refresh(target); }
+		void Refresh(string target) => Values[target] = MvxBinder.Get(DataContext, Binds[target]);
+
+		// A binding takes its source's value now, and again each time the source says that it changed.
+		internal void Bind()
+		{
+			foreach (var target in Binds.Keys) Refresh(target);
+			if (DataContext is INotifyPropertyChanged source)
+				source.PropertyChanged += (sender, e) =>
+				{
+					foreach (var target in Binds.Keys.Where(t => string.IsNullOrEmpty(e.PropertyName) || Binds[t].Split('.')[0] == e.PropertyName).ToList())
+						Refresh(target);
+				};
+		}
 		internal void Tap() { if (Binds.ContainsKey("Click")) MvxBinder.Execute(Get("Click"), null); else Click?.Invoke(this, EventArgs.Empty); }
 	}
 
@@ -64,6 +79,7 @@ namespace Android.Views
 				var parts = bind.Split(',')[0].Trim().Split(' ', 2);
 				view.Binds[parts[0]] = parts.Length > 1 ? parts[1].Trim() : ".";
 			}
+			view.Bind();
 			view.Children.AddRange(e.Elements().Select(c => Build(c, dataContext)));
 			return view;
 		}
@@ -94,7 +110,7 @@ namespace Android.Widget
 		internal IOnScrollListener ScrollListener;
 		public void SetOnScrollListener(IOnScrollListener listener) => ScrollListener = listener;
 	}
-	public class ListView : AbsListView { }
+	public class ListView : AbsListView { internal readonly Dictionary<object, View> Rows = new Dictionary<object, View>(); }
 }
 
 namespace Android.Support.V4.View

@@ -49,12 +49,10 @@ namespace MvvmCross.Core.ViewModels
 		protected void RegisterAppStart<TViewModel>() where TViewModel : IMvxViewModel => StartType = typeof(TViewModel);
 	}
 
-	public abstract class MvxViewModel : IMvxViewModel, INotifyPropertyChanged
+	public abstract class MvxNotifyPropertyChanged : INotifyPropertyChanged
 	{
 		public event PropertyChangedEventHandler PropertyChanged;
-		public virtual Task Initialize() => Task.CompletedTask;
-		public virtual void ViewAppearing() { }
-		public virtual void SaveStateToBundle(IMvxBundle bundle) { }
+		public void RaiseAllPropertiesChanged() => RaisePropertyChanged(string.Empty);
 		public void RaisePropertyChanged([CallerMemberName] string propertyName = null) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 		protected bool SetProperty<T>(ref T storage, T value, [CallerMemberName] string propertyName = null)
 		{
@@ -63,6 +61,13 @@ namespace MvvmCross.Core.ViewModels
 			RaisePropertyChanged(propertyName);
 			return true;
 		}
+	}
+
+	public abstract class MvxViewModel : MvxNotifyPropertyChanged, IMvxViewModel
+	{
+		public virtual Task Initialize() => Task.CompletedTask;
+		public virtual void ViewAppearing() { }
+		public virtual void SaveStateToBundle(IMvxBundle bundle) { }
 	}
 
 	public abstract class MvxViewModel<TParameter> : MvxViewModel
