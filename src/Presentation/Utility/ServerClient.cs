@@ -19,6 +19,7 @@ namespace LiveHTS.Presentation.Utility
 		{
 			public List<Practice> Practices { get; set; }
 			public List<User> Users { get; set; }
+			public override string ToString() => $"{Practices.Count} practices and {Users.Count} users";
 		}
 
 		readonly HttpClient _http = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };

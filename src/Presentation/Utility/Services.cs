@@ -1,4 +1,5 @@
 using System;
+using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -25,6 +26,16 @@ namespace LiveHTS.Presentation.Utility
 
 		public static bool Unreachable(Exception e) =>
 			e is HttpRequestException || e is InvalidOperationException || e is TaskCanceledException || e is UriFormatException;
+
+		public static void AlertUnreachable(Exception e) => Dialogs.Alert($"The server could not be reached: {e.Message}");
+
+		/// <summary>
+		/// Adds a new item, or shows an edited one again.
+		/// </summary>
+		public static void Keep<T>(this ObservableCollection<T> items, T item)
+		{
+			if (items.Contains(item)) items[items.IndexOf(item)] = item; else items.Add(item);
+		}
 
 		public static bool TryDate(string text, out DateTime date) =>
 			DateTime.TryParseExact(text, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out date);

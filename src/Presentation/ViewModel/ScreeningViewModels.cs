@@ -105,14 +105,6 @@ namespace LiveHTS.Presentation.ViewModel
 			Traces = new ObservableCollection<Trace>(Db.Table<Trace>().Where(t => t.ClientId == parameter.ClientId && t.MemberId == parameter.MemberId).OrderBy(t => t.Date));
 		}
 
-		/// <summary>
-		/// Adds a new trace, or shows an edited one again.
-		/// </summary>
-		internal void Keep(Trace trace)
-		{
-			if (Traces.Contains(trace)) Traces[Traces.IndexOf(trace)] = trace; else Traces.Add(trace);
-		}
-
 		internal Trace NewTrace() => new Trace { Id = Guid.NewGuid(), ClientId = _pair.ClientId, MemberId = _pair.MemberId };
 
 		public ICommand AddTraceCommand => new MvxCommand(() => AddTraceCommandAction?.Invoke());
@@ -178,7 +170,7 @@ namespace LiveHTS.Presentation.ViewModel
 			trace.Date = date;
 			trace.Mode = Mode?.Display;
 			trace.Outcome = Outcome?.Display;
-			Parent.Keep(trace);
+			Parent.Traces.Keep(trace);
 			Parent.CloseTestCommandAction();
 		});
 	}

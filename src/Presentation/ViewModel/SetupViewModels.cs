@@ -49,7 +49,7 @@ namespace LiveHTS.Presentation.ViewModel
 			}
 			catch (Exception e) when (Unreachable(e))
 			{
-				Dialogs.Alert($"The server could not be reached: {e.Message}");
+				AlertUnreachable(e);
 				return;
 			}
 			Settings.AddOrUpdateValue(SettingsKeys.ServerUrl, ServerUrl);
@@ -83,7 +83,7 @@ namespace LiveHTS.Presentation.ViewModel
 			try
 			{
 				var meta = await Server.Pull();
-				Message = $"{meta.Practices.Count} practices and {meta.Users.Count} users pulled";
+				Message = $"{meta} pulled";
 			}
 			catch (Exception e)
 			{
@@ -178,11 +178,11 @@ namespace LiveHTS.Presentation.ViewModel
 			try
 			{
 				var meta = await Server.Pull();
-				Message = $"{meta.Practices.Count} practices and {meta.Users.Count} users pulled";
+				Message = $"{meta} pulled";
 			}
 			catch (Exception e) when (Unreachable(e))
 			{
-				Dialogs.Alert($"The server could not be reached: {e.Message}");
+				AlertUnreachable(e);
 			}
 		});
 	}

@@ -32,7 +32,7 @@ namespace LiveHTS.Presentation.ViewModel
 			}
 			catch (Exception e) when (Unreachable(e))
 			{
-				Dialogs.Alert($"The server could not be reached: {e.Message}");
+				AlertUnreachable(e);
 				return;
 			}
 			clients.ForEach(c => c.Pushed = true);
@@ -62,7 +62,7 @@ namespace LiveHTS.Presentation.ViewModel
 			}
 			catch (Exception e) when (Unreachable(e))
 			{
-				Dialogs.Alert($"The server could not be reached: {e.Message}");
+				AlertUnreachable(e);
 			}
 		}
 
@@ -84,7 +84,7 @@ namespace LiveHTS.Presentation.ViewModel
 			}
 			catch (Exception e) when (Unreachable(e))
 			{
-				Dialogs.Alert($"The server could not be reached: {e.Message}");
+				AlertUnreachable(e);
 			}
 		});
 
@@ -118,7 +118,7 @@ namespace LiveHTS.Presentation.ViewModel
 			}
 			catch (Exception e) when (Unreachable(e))
 			{
-				Dialogs.Alert($"The server could not be reached: {e.Message}");
+				AlertUnreachable(e);
 			}
 		}
 

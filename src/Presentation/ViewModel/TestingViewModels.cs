@@ -57,15 +57,6 @@ namespace LiveHTS.Presentation.ViewModel
 		public TestResult SelectedTest { get; private set; }
 		public string Result => Tests.LastOrDefault()?.Result;
 
-		/// <summary>
-		/// Adds a new test, or shows an edited one again.
-		/// </summary>
-		internal void Keep(TestResult test)
-		{
-			if (Tests.Contains(test)) Tests[Tests.IndexOf(test)] = test; else Tests.Add(test);
-			RaisePropertyChanged(nameof(Result));
-		}
-
 		public ICommand AddTestCommand => new MvxCommand(() => AddTestCommandAction?.Invoke());
 		public ICommand EditTestCommand => new MvxCommand<TestResult>(test =>
 		{
@@ -122,7 +113,8 @@ namespace LiveHTS.Presentation.ViewModel
 			test.Kit = Kit?.Display;
 			test.LotNumber = LotNumber;
 			test.Result = Result.Display;
-			Parent.Keep(test);
+			Parent.Tests.Keep(test);
+			Parent.RaisePropertyChanged(nameof(Parent.Result));
 			Parent.CloseTestCommandAction();
 		});
 	}
