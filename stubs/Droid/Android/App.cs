@@ -75,7 +75,6 @@ namespace Android.App
 	{
 		public View ContentView;
 		public object DataContext { get; set; }
-		internal bool Finished;
 		public Android.Support.V4.App.FragmentManager SupportFragmentManager { get; } = new Android.Support.V4.App.FragmentManager();
 		public FragmentManager FragmentManager => SupportFragmentManager;
 		public AssetManager Assets { get; } = new AssetManager();

@@ -16,7 +16,7 @@ namespace Android.Views
 	{
 		internal static View Focused;
 		public int Id { get; set; }
-		internal string IdName, Kind, Text0, Hint, Template;
+		internal string IdName, Kind, Text0, Template;
 		internal Dictionary<string, string> Binds = new Dictionary<string, string>();
 		internal Dictionary<string, object> Values = new Dictionary<string, object>();
 		internal object DataContext;
@@ -69,7 +69,6 @@ namespace Android.Views
 			view.Kind = kind;
 			view.DataContext = dataContext;
 			view.Text0 = Attr("text");
-			view.Hint = Attr("hint");
 			view.Template = Attr("MvxItemTemplate")?.Split('/').Last();
 			view.IdName = Attr("id")?.Split('/').Last();
 			if (view.IdName != null)
