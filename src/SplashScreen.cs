@@ -42,14 +42,15 @@ namespace LiveHTS.Droid
             var dbpath2 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "livehtsmeta.db");
 
             // The copy runs only when the file is absent, so later starts never overwrite the
-            // local database.
+            // local database. It is written beside it and moved in place once whole, so a failed
+            // copy leaves no database behind and the next start copies again.
             if (!File.Exists(dbpath2)) 
             {
                 try
                 {
                     using (Stream dbAssetStream = activity.Assets.Open("livehtsmeta.db")) 
                     {
-                        using (FileStream dbFileStream = new FileStream(dbpath2, FileMode.OpenOrCreate)) 
+                        using (FileStream dbFileStream = new FileStream(dbpath2 + ".tmp", FileMode.Create)) 
                         {
                             byte[] buffer = new byte[1024];
                             int bufferSize = buffer.Length;
@@ -67,9 +68,11 @@ namespace LiveHTS.Droid
                             dbAssetStream.Close();
                         }
                     }
+                    File.Move(dbpath2 + ".tmp", dbpath2);
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
+                    UserDialogs.Instance.Alert($"The database could not be copied: {e.Message}");
                 }
             }
         }   

@@ -20,6 +20,18 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AFailedCopyIsShownAndTheNextStartCopiesAgain()
+		{
+			using var phone = new Phone();
+			var inTheWay = Directory.CreateDirectory(Path.Combine(phone.Folder, "livehtsmeta.db"));
+			phone.Launch();
+			Assert.Contains("Alert: The database could not be copied", phone.Screen);
+			inTheWay.Delete();
+			phone.Launch();
+			Assert.Equal(2, Mvx.Resolve<Database>().Lookups("Sex").Count);
+		}
+
+		[Fact]
 		public void ADeviceWithAServerAndAPracticeShowsSignIn()
 		{
 			using var phone = new Phone();
