@@ -31,34 +31,30 @@ namespace LiveHTS.Droid
 
             // The copy is not awaited, so OnCreate returns at once and MvvmCross startup runs
             // alongside the copy.
-            CopyDatabaseAsync(this).ContinueWith(t => 
-            {
-                var completed = t.Status;
-            });           
+            CopyDatabaseAsync(this);
         }
 
         async Task CopyDatabaseAsync(Activity activity) 
         {
-            var dbpath2 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "livehtsmeta.db");
+            var dbPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "livehtsmeta.db");
 
             // The copy runs only when the file is absent, so later starts never overwrite the
             // local database. It is written beside it and moved in place once whole, so a failed
             // copy leaves no database behind and the next start copies again.
-            if (!File.Exists(dbpath2)) 
+            if (!File.Exists(dbPath)) 
             {
                 try
                 {
                     using (Stream dbAssetStream = activity.Assets.Open("livehtsmeta.db")) 
                     {
-                        using (FileStream dbFileStream = new FileStream(dbpath2 + ".tmp", FileMode.Create)) 
+                        using (FileStream dbFileStream = new FileStream(dbPath + ".tmp", FileMode.Create)) 
                         {
                             byte[] buffer = new byte[1024];
-                            int bufferSize = buffer.Length;
                             int bytesReturned;
 
                             // Reads 1024-byte chunks until ReadAsync returns 0 at the end of the
                             // asset.
-                            while((bytesReturned = await dbAssetStream.ReadAsync(buffer, 0, bufferSize)) > 0) 
+                            while((bytesReturned = await dbAssetStream.ReadAsync(buffer, 0, buffer.Length)) > 0) 
                             {
                                     await dbFileStream.WriteAsync(buffer, 0, bytesReturned);
                             }
@@ -68,7 +64,7 @@ namespace LiveHTS.Droid
                             dbAssetStream.Close();
                         }
                     }
-                    File.Move(dbpath2 + ".tmp", dbpath2);
+                    File.Move(dbPath + ".tmp", dbPath);
                 }
                 catch (Exception e)
                 {
