@@ -37,34 +37,34 @@ namespace LiveHTS.Droid.Activities
 			base.OnCreate(bundle);
 			SetContentView(Resource.Layout.PartnerTracingActivity);
 
-			var fragment = new PartnerTraceViewModel();
-			fragment.Parent = ViewModel;
+			var traceViewModel = new PartnerTraceViewModel();
+			traceViewModel.Parent = ViewModel;
 
-			ViewModel.AddTraceCommandAction = new Action(() =>
+			ViewModel.AddTraceCommandAction = () =>
 				{
-					fragment.EditMode = false;
+					traceViewModel.EditMode = false;
 					Android.Support.V4.App.DialogFragment dialog =  new PartnerTraceFragment()
 					{
-						DataContext= fragment
+						DataContext= traceViewModel
 					};
 					dialog.Show(SupportFragmentManager,"Trace01");
-				});
+				};
 
-			ViewModel.CloseTestCommandAction = new Action(() =>
+			ViewModel.CloseTraceCommandAction = () =>
 				{
 					var frag = SupportFragmentManager.FindFragmentByTag("Trace01");
 					((PartnerTraceFragment)frag)?.Dismiss();
-				});
+				};
 
-			ViewModel.EditTestCommandAction = new Action(() =>
+			ViewModel.EditTraceCommandAction = () =>
 				{
-					fragment.EditMode = true;
+					traceViewModel.EditMode = true;
 					Android.Support.V4.App.DialogFragment dialog = new PartnerTraceFragment()
 					{
-						DataContext = fragment
+						DataContext = traceViewModel
 					};
 					dialog.Show(SupportFragmentManager,"Trace01");
-				});
+				};
 
 		}
 	}

@@ -92,8 +92,8 @@ namespace LiveHTS.Presentation.ViewModel
 		(Guid ClientId, Guid MemberId) _pair;
 
 		public Action AddTraceCommandAction { get; set; }
-		public Action EditTestCommandAction { get; set; }
-		public Action CloseTestCommandAction { get; set; }
+		public Action EditTraceCommandAction { get; set; }
+		public Action CloseTraceCommandAction { get; set; }
 		public Client Member { get; private set; }
 		public ObservableCollection<Trace> Traces { get; private set; }
 		public Trace SelectedTrace { get; private set; }
@@ -111,7 +111,7 @@ namespace LiveHTS.Presentation.ViewModel
 		public ICommand EditTraceCommand => new MvxCommand<Trace>(trace =>
 		{
 			SelectedTrace = trace;
-			EditTestCommandAction?.Invoke();
+			EditTraceCommandAction?.Invoke();
 		});
 
 		public ICommand SaveCommand => new MvxCommand(() =>
@@ -171,7 +171,7 @@ namespace LiveHTS.Presentation.ViewModel
 			trace.Mode = Mode?.Display;
 			trace.Outcome = Outcome?.Display;
 			Parent.Traces.Keep(trace);
-			Parent.CloseTestCommandAction();
+			Parent.CloseTraceCommandAction();
 		});
 	}
 
