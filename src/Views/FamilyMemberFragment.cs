@@ -22,11 +22,11 @@ namespace LiveHTS.Droid.Views
 
 			var view = this.BindingInflate(Resource.Layout.FamilyMemberFragment, null);
 
-			var flv = view.FindViewById<ListView>(Resource.Id.FamilyMembersListView);
-			var fab1 = view.FindViewById<FloatingActionButton>(Resource.Id.fab);
+			var listView = view.FindViewById<ListView>(Resource.Id.FamilyMembersListView);
+			var fab = view.FindViewById<FloatingActionButton>(Resource.Id.fab);
 			// Ties the button to the list's scrolling, so it hides and reappears as the list
 			// scrolls.
-			fab1.AttachToListView(flv);
+			fab.AttachToListView(listView);
 
 			return view;
 		}

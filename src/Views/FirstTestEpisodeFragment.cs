@@ -25,32 +25,32 @@ namespace LiveHTS.Droid.Views
 			button.RequestFocus();
 			// One TestViewModel serves every dialog this screen opens; add and edit only switch
 			// EditMode, so other state carries over.
-			var dtvm = new TestViewModel();
-			dtvm.Parent = ViewModel;
+			var testViewModel = new TestViewModel();
+			testViewModel.Parent = ViewModel;
 
             ViewModel.AddTestCommandAction = () =>
 			{
-				dtvm.EditMode = false;
-				var wfrag = new TestFragment();
-				wfrag.DataContext = dtvm;
+				testViewModel.EditMode = false;
+				var dialog = new TestFragment();
+				dialog.DataContext = testViewModel;
 				// CloseTestCommandAction finds the dialog by this tag, so both must match.
-				wfrag.Show(FragmentManager, "T1Episode01");
+				dialog.Show(FragmentManager, "T1Episode01");
             };
 
             ViewModel.CloseTestCommandAction = () =>
             {
-                var dframe = FragmentManager.FindFragmentByTag("T1Episode01");
+                var dialog = FragmentManager.FindFragmentByTag("T1Episode01");
                 // Null when no dialog is showing, and close then does nothing.
-                if (dframe != null)
-                    ((TestFragment)dframe).Dismiss();
+                if (dialog != null)
+                    ((TestFragment)dialog).Dismiss();
             };
 
 			ViewModel.EditTestCommandAction = () =>
 			{
-				dtvm.EditMode = true;
-				var wfrag = new TestFragment();
-				wfrag.DataContext = dtvm;
-				wfrag.Show(FragmentManager, "T1Episode01");
+				testViewModel.EditMode = true;
+				var dialog = new TestFragment();
+				dialog.DataContext = testViewModel;
+				dialog.Show(FragmentManager, "T1Episode01");
             };
 
 			return view;

@@ -19,33 +19,33 @@ namespace LiveHTS.Droid.Views
 			var view = this.BindingInflate(Resource.Layout.SecondTestEpisodeFragment, null);
 			// One TestViewModel serves every dialog here; add and edit only switch EditMode, so
 			// other state carries over between dialogs.
-			var dtvm = new TestViewModel();
-			dtvm.Parent = ViewModel;
+			var testViewModel = new TestViewModel();
+			testViewModel.Parent = ViewModel;
 
             ViewModel.AddTestCommandAction = () =>
             {
-                dtvm.EditMode = false;
-                var wfrag = new TestFragment();
-                wfrag.DataContext = dtvm;
+                testViewModel.EditMode = false;
+                var dialog = new TestFragment();
+                dialog.DataContext = testViewModel;
                 // CloseTestCommandAction finds the dialog by this tag, which differs from the
                 // first episode's.
-                wfrag.Show(FragmentManager, "T2Episode01");
+                dialog.Show(FragmentManager, "T2Episode01");
             };
 
             ViewModel.CloseTestCommandAction = () =>
             {
-                var dframe = FragmentManager.FindFragmentByTag("T2Episode01");
+                var dialog = FragmentManager.FindFragmentByTag("T2Episode01");
                 // Null when no dialog is showing under the tag, and close then does nothing.
-                if (dframe != null)
-                    ((TestFragment)dframe).Dismiss();
+                if (dialog != null)
+                    ((TestFragment)dialog).Dismiss();
             };
 
             ViewModel.EditTestCommandAction = () =>
             {
-                dtvm.EditMode = true;
-                var wfrag = new TestFragment();
-                wfrag.DataContext = dtvm;
-                wfrag.Show(FragmentManager, "T2Episode01");
+                testViewModel.EditMode = true;
+                var dialog = new TestFragment();
+                dialog.DataContext = testViewModel;
+                dialog.Show(FragmentManager, "T2Episode01");
             };
 
 			return view;

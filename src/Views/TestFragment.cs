@@ -20,12 +20,12 @@ namespace LiveHTS.Droid.Views
 			this.EnsureBindingContextSet(savedInstanceState);
 
 			var fragview = this.BindingInflate(Resource.Layout.TestScreen, null);
-			var sptracedraw = fragview.FindViewById<Spinner>(Resource.Id.spTestResult);
+			var spTestResult = fragview.FindViewById<Spinner>(Resource.Id.spTestResult);
             // Focusable in touch mode so the result spinner, not another field, holds focus when
             // the dialog opens.
-            sptracedraw.Focusable = true;
-            sptracedraw.FocusableInTouchMode = true;
-            sptracedraw.RequestFocus();
+            spTestResult.Focusable = true;
+            spTestResult.FocusableInTouchMode = true;
+            spTestResult.RequestFocus();
 
             AlertDialog.Builder sbuilder = new AlertDialog.Builder(Activity);
 			sbuilder.SetView(fragview);
